@@ -11,12 +11,6 @@ namespace Velvenor.NetEcm.Launcher
     {
         static int Main(string[] args)
         {
-            if (args.Length != 2)
-            {
-                Console.Error.WriteLine("usage: Launcher.exe <command> \"<package folder>\"");
-                return 1;
-            }
-
             string operation;
             switch (args[0].ToLowerInvariant())
             {
