@@ -51,7 +51,7 @@ namespace Velvenor.NetEcm.RunLauncher
 
             // Arbeitsverzeichnis ist das Verzeichnis in dem das Anwendung liegt (Wurzelverzeichnis des DeploymentPaketes)
             var workDirectory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            var launcherProgress = new LauncherProcess(workDirectory);
+            var launcherProcess = new LauncherProcess(workDirectory);
             string command = string.Empty;
 
             if (args.Length != 0)
@@ -60,11 +60,11 @@ namespace Velvenor.NetEcm.RunLauncher
                 command = ReadCommand(args);
 
                 // Kommando wird synchron ausgeführt
-                exitCode = launcherProgress.Exec(command);
+                exitCode = launcherProcess.Exec(command);
             }
             else
             {
-                using (var option = new FormOptionBox(launcherProgress))
+                using (var option = new FormOptionBox(launcherProcess))
                 {
                     var option_result = option.ShowDialog();
                     exitCode = ExitCode.SUCCESS;
