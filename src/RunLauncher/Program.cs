@@ -66,7 +66,7 @@ namespace Velvenor.NetEcm.RunLauncher
             {
                 using (var option = new FormOptionBox(launcherProcess))
                 {
-                    var option_result = option.ShowDialog();
+                    option.ShowDialog();
                     exitCode = ExitCode.SUCCESS;
                 }
             }
